@@ -1,0 +1,10 @@
+namespace TorrentLoader
+{
+    public enum DataType
+    {
+        dDictionary,
+        dList,
+        dInt,
+        dString
+    }
+}

@@ -1,0 +1,4 @@
+namespace TorrentLoader
+{
+    public delegate void FileCallback(int Percent);
+}
